@@ -1,0 +1,19 @@
+using System.ComponentModel.DataAnnotations;
+using System.Runtime.CompilerServices;
+
+namespace Mirero.Authorization.Roles.Dtos
+{
+    [Discardable]
+    public class RoleEdDto
+    {
+        public int? Id { get; set; }
+
+        /// <summary>
+        /// DisplayName is required here but has no length limit, unlike the 64 in RoleDto.
+        /// </summary>
+        [Required]
+        public string DisplayName { get; set; }
+
+        public bool IsDefault { get; set; }
+    }
+}
