@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Saas.BillPushed;
 using Mirero.Framework.BillPushed.Dto;
 using Mirero.Saas.BillPushed.Domain;
 

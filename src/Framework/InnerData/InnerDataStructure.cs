@@ -1,6 +1,5 @@
 using Abp.Application.Services.Dto;
 using Saas.Application.Services.Dto;
-using Mirero.InnerDatas;
 
 namespace Mirero.Framework.InnerData
 {

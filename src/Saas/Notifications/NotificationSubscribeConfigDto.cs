@@ -1,5 +1,4 @@
 using Abp.AutoMapper;
-using Mirero.Saas.Notification;
 
 namespace Mirero.Saas.Notifications
 {

@@ -1,0 +1,6 @@
+namespace Mirero.Saas.MultiTenancy.Dto
+{
+    public class TenantDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Mirero.Saas.Users.Dto
+{
+    public class UserRoleDto
+    {
+    }
+}
