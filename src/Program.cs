@@ -4,6 +4,7 @@ using Abp.Dependency;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using Mirero.Web;
+using Stubs;
 
 var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddControllers();
@@ -12,6 +13,7 @@ builder.Host.UseCastleWindsor(IocManager.Instance.IocContainer);
 
 var app = builder.Build();
 app.UseAbp();
+app.UseHeaderSignIn();
 app.MapControllers();
 app.Run();
 

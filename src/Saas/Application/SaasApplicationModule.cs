@@ -1,8 +1,16 @@
+using System.Linq;
 using System.Reflection;
+using Abp.Domain.Repositories;
 using Abp.AutoMapper;
 using Abp.Modules;
 using AutoMapper;
 using AutoMapper.Internal;
+using Castle.MicroKernel.Registration;
+using Microsoft.EntityFrameworkCore;
+using Mirero.EntityFrameworkCore;
+using Mirero.Saas.Authorization.Users;
+using Mirero.Saas.MultiTenancy;
+using Mirero.Saas.Sessions.Dto;
 
 namespace Saas.Application
 {
@@ -18,12 +26,23 @@ namespace Saas.Application
                     map => map.DestinationMember.IsDefined(typeof(IgnoreMapAttribute))
                            || map.SourceMember?.IsDefined(typeof(IgnoreMapAttribute)) == true,
                     (map, options) => options.Ignore());
+                configuration.CreateMap<User, CurrentUserProfileDto>();
+                configuration.CreateMap<Tenant, CurrentTenantProfileDto>();
             });
         }
 
         public override void Initialize()
         {
             IocManager.RegisterAssemblyByConvention(typeof(SaasApplicationModule).GetTypeInfo().Assembly);
+
+            // ABP's repository for each entity of the database, closed per entity so its unit of work applies.
+            foreach (var set in typeof(SaasDbContext).GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(DbSet<>)))
+            {
+                var entityType = set.PropertyType.GenericTypeArguments[0];
+                var keyType = entityType.GetProperty("Id").PropertyType;
+                IocManager.IocContainer.Register(Component.For(typeof(IRepository<,>).MakeGenericType(entityType, keyType))
+                    .ImplementedBy(typeof(EfCoreRepository<,>).MakeGenericType(entityType, keyType)).LifestyleTransient());
+            }
         }
     }
 }

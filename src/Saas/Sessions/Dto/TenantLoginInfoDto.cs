@@ -7,6 +7,7 @@ namespace Mirero.Saas.Sessions.Dto
     /// <summary>
     /// EntityDto without a type argument gives an int Id.
     /// </summary>
+    [AutoMapFrom(typeof(Tenant))]
     public class TenantLoginInfoDto : EntityDto
     {
         /// <summary>
