@@ -2,7 +2,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Abp.Domain.Repositories;
-using Abp.Domain.Uow;
 using Mirero.Saas.Authorization.Users;
 using Xunit;
 
@@ -36,16 +35,11 @@ namespace BackEnd.Tests
                 new { name = "Li", surname = "Lei", userName = "lilei", emailAddress = "lilei@example.com", password = "secret1" }, tenantId: 1);
             Assert.True(output.GetProperty("result").GetProperty("canLogin").GetBoolean());
 
-            using (var uow = _web.Resolve<IUnitOfWorkManager>().Begin())
-            using (_web.Resolve<IUnitOfWorkManager>().Current.SetTenantId(1))
-            {
-                var user = _web.Resolve<IRepository<User, long>>().GetAll().Single(u => u.UserName == "lilei");
-                Assert.True(user.IsActive);
-                Assert.Equal(1, user.TenantId);
-                Assert.NotEqual("secret1", user.Password);
-                Assert.False(string.IsNullOrEmpty(user.Password));
-                uow.Complete();
-            }
+            var user = _web.Query(() => _web.Resolve<IRepository<User, long>>().GetAll().Single(u => u.UserName == "lilei"));
+            Assert.True(user.IsActive);
+            Assert.Equal(1, user.TenantId);
+            Assert.NotEqual("secret1", user.Password);
+            Assert.False(string.IsNullOrEmpty(user.Password));
         }
 
         [Theory]

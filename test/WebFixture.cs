@@ -1,9 +1,11 @@
+using System;
 using System.IO;
 using System.Net.Http;
 using System.Net.Http.Json;
 using System.Text.Json;
 using System.Threading.Tasks;
 using Abp.Dependency;
+using Abp.Domain.Uow;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Xunit;
 
@@ -23,6 +25,21 @@ namespace BackEnd.Tests
         public HttpClient Client { get; }
 
         public T Resolve<T>() => IocManager.Instance.Resolve<T>();
+
+        /// <summary>
+        /// Runs a query on the database in a unit of work of the given tenant.
+        /// </summary>
+        public T Query<T>(Func<T> query, int? tenantId = 1)
+        {
+            var manager = Resolve<IUnitOfWorkManager>();
+            using (var uow = manager.Begin())
+            using (manager.Current.SetTenantId(tenantId))
+            {
+                var result = query();
+                uow.Complete();
+                return result;
+            }
+        }
 
         public async Task<JsonElement> Call(HttpMethod method, string url, object body = null, int? tenantId = null, long? userId = null)
         {

@@ -1,7 +1,10 @@
+using System;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Threading.Tasks;
 using Abp.Domain.Entities;
 using Abp.Domain.Repositories;
+using Microsoft.EntityFrameworkCore;
 
 namespace Mirero.EntityFrameworkCore
 {
@@ -16,6 +19,11 @@ namespace Mirero.EntityFrameworkCore
         public override IQueryable<TEntity> GetAll() => Context.Set<TEntity>();
 
         public override Task<IQueryable<TEntity>> GetAllAsync() => Task.FromResult(GetAll());
+
+        public override IQueryable<TEntity> GetAllIncluding(params Expression<Func<TEntity, object>>[] propertySelectors)
+        {
+            return propertySelectors.Aggregate(GetAll(), (query, selector) => query.Include(selector));
+        }
 
         public override TEntity Insert(TEntity entity) => Context.Add(entity).Entity;
 

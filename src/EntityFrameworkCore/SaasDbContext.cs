@@ -7,6 +7,7 @@ using Abp.Domain.Entities.Auditing;
 using Abp.Domain.Uow;
 using Abp.Timing;
 using Microsoft.EntityFrameworkCore;
+using Mirero.Configuration;
 using Mirero.EntityFrameworkCore.Saas.Users;
 using Mirero.Saas.Authorization.Roles;
 using Mirero.Saas.Authorization.Users;
@@ -35,6 +36,10 @@ namespace Mirero.EntityFrameworkCore
 
         public DbSet<UserRole> UserRoles { get; set; }
 
+        public DbSet<RolePermission> RolePermissions { get; set; }
+
+        public DbSet<Setting> Settings { get; set; }
+
         protected int? CurrentTenantId => _unitOfWork?.GetTenantId();
 
         protected bool IsMayHaveTenantFilterEnabled => _unitOfWork?.IsFilterEnabled(AbpDataFilters.MayHaveTenant) == true;
@@ -43,6 +48,7 @@ namespace Mirero.EntityFrameworkCore
 
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
+            modelBuilder.Entity<UserRole>().HasOne<Role>().WithMany().HasForeignKey(userRole => userRole.RoleId);
             var configure = typeof(SaasDbContext).GetMethod(nameof(ConfigureTenantFilter), BindingFlags.Instance | BindingFlags.NonPublic);
             foreach (var entityType in modelBuilder.Model.GetEntityTypes().Select(t => t.ClrType).ToList())
             {

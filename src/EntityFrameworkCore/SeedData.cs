@@ -1,4 +1,5 @@
 using System.Linq;
+using Abp.Authorization;
 using Abp.Dependency;
 using Abp.Domain.Uow;
 using Microsoft.AspNetCore.Identity;
@@ -11,15 +12,17 @@ namespace Mirero.EntityFrameworkCore
 {
     /// <summary>
     /// Creates the database at start and, while it holds no tenant, seeds tenant Default,
-    /// its static role Admin and user admin (password 123qwe) in that role.
+    /// its static role Admin, holding every permission, and user admin (password 123qwe) in that role.
     /// </summary>
     public class SeedData : ITransientDependency
     {
         private readonly IUnitOfWorkManager _unitOfWorkManager;
+        private readonly IPermissionManager _permissionManager;
 
-        public SeedData(IUnitOfWorkManager unitOfWorkManager)
+        public SeedData(IUnitOfWorkManager unitOfWorkManager, IPermissionManager permissionManager)
         {
             _unitOfWorkManager = unitOfWorkManager;
+            _permissionManager = permissionManager;
         }
 
         public void CreateDatabase()
@@ -34,6 +37,8 @@ namespace Mirero.EntityFrameworkCore
                     context.SaveChanges();
 
                     var role = new Role { TenantId = tenant.Id, Name = "Admin", DisplayName = "Admin", NormalizedName = "ADMIN", IsStatic = true };
+                    role.Permissions.AddRange(_permissionManager.GetAllPermissions()
+                        .Select(p => new RolePermission { TenantId = tenant.Id, Name = p.Name }));
                     context.Roles.Add(role);
                     context.SaveChanges();
 

@@ -8,9 +8,14 @@ using AutoMapper.Internal;
 using Castle.MicroKernel.Registration;
 using Microsoft.EntityFrameworkCore;
 using Mirero.EntityFrameworkCore;
+using Mirero.Configuration;
+using Mirero.Saas.Authorization;
+using Mirero.Saas.Authorization.Roles;
 using Mirero.Saas.Authorization.Users;
 using Mirero.Saas.MultiTenancy;
+using Mirero.Saas.Roles.Dto;
 using Mirero.Saas.Sessions.Dto;
+using Mirero.Saas.Users.Dto;
 
 namespace Saas.Application
 {
@@ -19,6 +24,8 @@ namespace Saas.Application
     {
         public override void PreInitialize()
         {
+            Configuration.Authorization.Providers.Add<SaasAuthorizationProvider>();
+            Configuration.Settings.Providers.Add<SaasSettingProvider>();
             Configuration.Modules.AbpAutoMapper().Configurators.Add(configuration =>
             {
                 // AutoMapper no longer reads [IgnoreMap] itself: skip the members that carry it.
@@ -28,6 +35,10 @@ namespace Saas.Application
                     (map, options) => options.Ignore());
                 configuration.CreateMap<User, CurrentUserProfileDto>();
                 configuration.CreateMap<Tenant, CurrentTenantProfileDto>();
+                configuration.CreateMap<CreateUserDto, User>().ForMember(user => user.Password, options => options.Ignore());
+                configuration.CreateMap<UpdateUserDto, User>().ForMember(user => user.Password, options => options.Ignore())
+                    .ForMember(user => user.CreationTime, options => options.Ignore());
+                configuration.CreateMap<RoleDto, Role>().ForMember(role => role.CreationTime, options => options.Ignore());
             });
         }
 

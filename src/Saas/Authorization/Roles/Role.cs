@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Abp.Domain.Entities;
 using Abp.Domain.Entities.Auditing;
 
@@ -21,5 +22,7 @@ namespace Mirero.Saas.Authorization.Roles
         public bool IsDefault { get; set; }
 
         public DateTime CreationTime { get; set; }
+
+        public List<RolePermission> Permissions { get; set; } = new List<RolePermission>();
     }
 }

@@ -6,6 +6,7 @@ using Mirero.Saas.Authorization.Roles;
 
 namespace Mirero.Saas.Roles.Dto
 {
+    [AutoMapTo(typeof(Role))]
     public class CreateRoleDto
     {
         [Required]

@@ -1,9 +1,11 @@
 using Abp.Application.Services.Dto;
+using Abp.Authorization;
 using Abp.AutoMapper;
 using Mirero.Saas.Authorization.Roles;
 
 namespace Mirero.Saas.Roles.Dto
 {
+    [AutoMapFrom(typeof(Permission))]
     public class FlatPermissionDto
     {
         public string Name { get; set; }
@@ -13,6 +15,7 @@ namespace Mirero.Saas.Roles.Dto
         public string Description { get; set; }
     }
 
+    [AutoMapFrom(typeof(Permission))]
     public class PermissionDto : FlatPermissionDto
     {
     }

@@ -7,6 +7,7 @@ using Mirero.Saas.Authorization.Roles;
 
 namespace Mirero.Saas.Roles.Dto
 {
+    [AutoMapFrom(typeof(Role))]
     public class RoleDto : EntityDto<int>
     {
         [Required]

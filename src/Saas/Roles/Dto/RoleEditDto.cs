@@ -5,6 +5,7 @@ using Mirero.Saas.Authorization.Roles;
 
 namespace Mirero.Saas.Roles.Dto
 {
+    [AutoMapFrom(typeof(Role))]
     public class RoleEditDto : EntityDto<int>
     {
         [Required]

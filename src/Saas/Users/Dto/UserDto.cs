@@ -15,6 +15,7 @@ namespace Mirero.Saas.Users.Dto
     /// Base of UpdateUserDto, so these Required and length rules also apply on update. RoleNames is
     /// not initialised and may be null.
     /// </summary>
+    [AutoMapFrom(typeof(User))]
     public class UserDto : EntityDto<long>
     {
         /// <summary>
