@@ -9,9 +9,13 @@ using Abp.Timing;
 using Microsoft.EntityFrameworkCore;
 using Mirero.Configuration;
 using Mirero.EntityFrameworkCore.Saas.Users;
+using Mirero.Framework.BillFiles;
+using Mirero.Saas.BillPushed.Domain;
 using Mirero.Saas.Authorization.Roles;
 using Mirero.Saas.Authorization.Users;
 using Mirero.Saas.MultiTenancy;
+using Mirero.SaasCore.SameIdentitys;
+using Saas.BillPushed.Domain;
 
 namespace Mirero.EntityFrameworkCore
 {
@@ -39,6 +43,14 @@ namespace Mirero.EntityFrameworkCore
         public DbSet<RolePermission> RolePermissions { get; set; }
 
         public DbSet<Setting> Settings { get; set; }
+
+        public DbSet<WeltenexSameIdentityAccountDo> SameIdentityAccounts { get; set; }
+
+        public DbSet<BillRelationFile> BillRelationFiles { get; set; }
+
+        public DbSet<LinkDownBase> LinkDowns { get; set; }
+
+        public DbSet<LinkUpBase> LinkUps { get; set; }
 
         protected int? CurrentTenantId => _unitOfWork?.GetTenantId();
 
