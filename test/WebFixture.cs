@@ -9,6 +9,8 @@ using Abp.Domain.Uow;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BackEnd.Tests
 {
     /// <summary>

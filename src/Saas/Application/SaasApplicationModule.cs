@@ -1,14 +1,14 @@
 using System.Linq;
 using System.Reflection;
-using Abp.Domain.Repositories;
 using Abp.AutoMapper;
+using Abp.Domain.Repositories;
 using Abp.Modules;
 using AutoMapper;
 using AutoMapper.Internal;
 using Castle.MicroKernel.Registration;
 using Microsoft.EntityFrameworkCore;
-using Mirero.EntityFrameworkCore;
 using Mirero.Configuration;
+using Mirero.EntityFrameworkCore;
 using Mirero.Saas.Authorization;
 using Mirero.Saas.Authorization.Roles;
 using Mirero.Saas.Authorization.Users;
