@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using Mirero.Saas.Users.Dto;
 
 namespace Mirero.Users.Dtos
@@ -9,7 +8,6 @@ namespace Mirero.Users.Dtos
     /// Output for the user edit screen. Roles and organization units sit beside User rather than
     /// inside it.
     /// </summary>
-    [Discardable]
     public class GetUserForEditOutput
     {
         /// <summary>

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using System.Runtime.CompilerServices;
 
 namespace Mirero.Authorization.Roles.Dtos
 {
     /// <summary>
     /// One input for create and update. RoleEdDto.Id is nullable for that reason.
     /// </summary>
-    [Discardable]
     public class CreateOrUpdateRoleInput
     {
         [Required]

@@ -1,9 +1,7 @@
 using System.ComponentModel.DataAnnotations;
-using System.Runtime.CompilerServices;
 
 namespace Mirero.Authorization.Roles.Dtos
 {
-    [Discardable]
     public class RoleEdDto
     {
         public int? Id { get; set; }

@@ -1,12 +1,10 @@
 using System.ComponentModel.DataAnnotations;
-using System.Runtime.CompilerServices;
 
 namespace Mirero.Saas.Users.Dto
 {
     /// <summary>
     /// 创建用户输入模型
     /// </summary>
-    [Discardable]
     public class CreateOrUpdateUserInput
     {
         /// <summary>

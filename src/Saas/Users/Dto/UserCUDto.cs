@@ -3,11 +3,9 @@ using Abp.Auditing;
 using Abp.AutoMapper;
 using Mirero.EntityFrameworkCore.Saas.Users;
 using System.ComponentModel.DataAnnotations;
-using System.Runtime.CompilerServices;
 
 namespace Mirero.Saas.Users.Dto
 {
-    [Discardable]
     public class UserCUDto
     {
         /// <summary>

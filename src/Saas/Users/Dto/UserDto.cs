@@ -5,7 +5,6 @@ using AutoMapper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using System.Runtime.CompilerServices;
 using Mirero.EntityFrameworkCore.Saas.Users;
 using Mirero.Saas.Authorization.Users;
 
@@ -79,7 +78,6 @@ namespace Mirero.Saas.Users.Dto
         /// IgnoreMap makes AutoMapper skip Roles, so after mapping it keeps its initial empty list.
         /// </summary>
         [IgnoreMap]
-        [Discardable]
         public List<UserRoleDto> Roles { get; set; } = new List<UserRoleDto>();
 
     }
