@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using Abp.Authorization.Users;
 using Abp.MultiTenancy;
 using Mirero.Saas.Authorization.Users;
 using Mirero.Saas.MultiTenancy;
@@ -21,7 +22,7 @@ namespace Mirero.Saas.MultiTenancy.Dto
         public string Name { get; set; }
 
         [Required]
-        [StringLength(256)]
+        [StringLength(AbpUserBase.MaxEmailAddressLength)]
         public string AdminEmailAddress { get; set; }
 
         /// <summary>

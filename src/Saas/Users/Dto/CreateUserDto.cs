@@ -1,5 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using Abp.Auditing;
+using Abp.Authorization.Users;
 using Mirero.EntityFrameworkCore.Saas.Users;
 using Mirero.Saas.Authorization.Users;
 using Abp.Extensions;
@@ -40,7 +41,7 @@ namespace Mirero.Saas.Users.Dto
         /// </summary>
         [Required]
         [EmailAddress]
-        [StringLength(256)]
+        [StringLength(AbpUserBase.MaxEmailAddressLength)]
         public string EmailAddress { get; set; }
 
         /// <summary>

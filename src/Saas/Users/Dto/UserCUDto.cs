@@ -1,5 +1,6 @@
 using Abp.Application.Services.Dto;
 using Abp.Auditing;
+using Abp.Authorization.Users;
 using Abp.AutoMapper;
 using Mirero.EntityFrameworkCore.Saas.Users;
 using System.ComponentModel.DataAnnotations;
@@ -21,7 +22,7 @@ namespace Mirero.Saas.Users.Dto
         /// <summary>
         /// 邮箱
         /// </summary>
-        [StringLength(256)]
+        [StringLength(AbpUserBase.MaxEmailAddressLength)]
         public string EmailAddress { get; set; }
         /// <summary>
         /// 电话

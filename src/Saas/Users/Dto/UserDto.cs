@@ -1,5 +1,6 @@
 using Abp.Application.Services.Dto;
 using Abp.Auditing;
+using Abp.Authorization.Users;
 using Abp.AutoMapper;
 using AutoMapper;
 using System;
@@ -42,7 +43,7 @@ namespace Mirero.Saas.Users.Dto
         /// </summary>
         [Required]
         [EmailAddress]
-        [StringLength(256)]
+        [StringLength(AbpUserBase.MaxEmailAddressLength)]
         public string EmailAddress { get; set; }
 
         /// <summary>
